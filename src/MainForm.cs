@@ -4,7 +4,6 @@ using CALDARO.Database;
 using CALDARO.FENMERO.Page.DeviceManage;
 using CALDARO.FENMERO.Page.History;
 using CALDARO.FENMERO.Page.LeakCheck;
-using CALDARO.FENMERO.Page.SerialPortDebug;
 using CALDARO.FENMERO.Page.UserManagePage;
 using CALDARO.FENMERO.TipFrm;
 using System;
@@ -27,7 +26,6 @@ namespace CALDARO.FENMERO
 
         private LeakCheckPage _leakCheckPage = new LeakCheckPage();
         private HistoryPanel _historyPanel = new HistoryPanel();
-        private SerialPortDebugPage _serialPortDebugPage = new SerialPortDebugPage();
         private DeviceManagePage _deviceManagePage = new DeviceManagePage();
 
         /// <summary>

@@ -1,9 +1,7 @@
 using ComponentFactory.Krypton.Toolkit;
 using CALDARO.Common.Extention;
 using CALDARO.Common.Util;
-using CALDARO.FENMERO.Page.Index;
 using CALDARO.FENMERO.TipFrm;
-using CALDARO.FENMERO.utilForm;
 using ScottPlot.Plottable;
 using System;
 using System.Collections.Generic;

@@ -632,7 +632,7 @@ namespace CALDARO.FENMERO.Page.History
             {
                 // Cells[8] is the PlotDataEntry value that SetDataGridViewRows writes. Changing
                 // the column order breaks this lookup.
-                HistoryLeakRatePlotForm leakRatePlot = new HistoryLeakRatePlotForm(Page.History.PlotDataStorager.Read( this.dataGridView.Rows[e.RowIndex].Cells[8].Value.ToString()));       // 漏率数据入口
+                HistoryLeakRatePlotForm leakRatePlot = new HistoryLeakRatePlotForm(PlotDataStorager.Read( this.dataGridView.Rows[e.RowIndex].Cells[8].Value.ToString()));       // 漏率数据入口
                 
                 leakRatePlot.ShowDialog();
             }
