@@ -18,6 +18,13 @@ namespace CALDARO.FENMERO
         private static string _guid = "";//机器码
         public static volatile ExpireHandle Expire;//失效时执行的委托
 
+        // The licence is read and checked from the first use of this class on.
+        static Authentication()
+        {
+            Init();
+            StartBGTask();
+        }
+
         public static void SetLicenseInfo(LicenseInfo licenseInfo)
         {
             _license = licenseInfo;
@@ -31,6 +38,18 @@ namespace CALDARO.FENMERO
         public static void SetCurrentCheckTimes(int currentCheckTimes)
         {
             _currentCheckTimes = currentCheckTimes;
+        }
+
+        /// <summary>
+        /// Counts one completed test and writes the count to "times", which Init reads at the
+        /// next start.
+        /// </summary>
+        public static void AddCheckTimes()
+        {
+            SetCurrentCheckTimes(_currentCheckTimes + 1);
+            Configuration configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            configuration.AppSettings.Settings["times"].Value = _currentCheckTimes.ToString();
+            configuration.Save();
         }
 
         /// <summary>

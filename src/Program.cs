@@ -58,10 +58,31 @@ namespace CALDARO.FENMERO
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new MainForm());
+                var mainForm = new MainForm();
+                Authentication.Expire = () => OnLicenseExpired(mainForm);
+                Application.Run(mainForm);
                 // Keeps the mutex reachable until Run returns, so the instance name stays held.
                 GC.KeepAlive(mutex);
             }
+        }
+
+        private static int _licenseExpiredShown;
+
+        /// <summary>
+        /// Called from the licence check's thread on every pass while the licence is missing or
+        /// expired: tells the user once, on the UI thread, and ends the program.
+        /// </summary>
+        static void OnLicenseExpired(MainForm mainForm)
+        {
+            if (!mainForm.IsHandleCreated || Interlocked.Exchange(ref _licenseExpiredShown, 1) == 1)
+            {
+                return;
+            }
+            mainForm.BeginInvoke(new Action(() =>
+            {
+                KryptonMessageBox.Show(Properties.Resources.licenseExpired, "License", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Application.Exit();
+            }));
         }
 
         /// <summary>
