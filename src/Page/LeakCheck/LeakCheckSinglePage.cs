@@ -296,7 +296,7 @@ namespace CALDARO.FENMERO.Page.LeakCheck
                     }
                     else if (qualifiedLeakageRateStandardCBox.SelectedIndex == 3)
                     {
-                        if (_currentLeakCheckInfo.NGStatus3 == LeakCheckNGStatus.NG)
+                        if (_currentLeakCheckInfo.NGStatus4 == LeakCheckNGStatus.NG)
                         {
                             leakCheckNGStatuslabel.Text = Properties.Resources.ngStatus;
                         }
@@ -1156,6 +1156,7 @@ namespace CALDARO.FENMERO.Page.LeakCheck
                     SaveSingleRecord("N/A", leakRateUnit, vacuumDegreeUnit, plotDataEntry);
                 }
             }
+            Authentication.AddCheckTimes();
         }
 
 
