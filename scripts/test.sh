@@ -3,13 +3,13 @@
 # Ends with the line "N passed, N failed"; exits non-zero if the build or any test fails.
 set -u
 cd "$(dirname "$0")/.."
-dotnet build CALDARO.FENMERO.slnx -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+dotnet build CALDARO.FENMERO.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 
 out=tests/CALDARO.FENMERO.Tests/bin/Debug/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 log=$(mktemp)
-# The tests use caldaro.db and PlotData/ in their working directory; the serial shim lets Mono open ptys.
-(cd "$out" && rm -rf caldaro.db PlotData && LD_PRELOAD="$PWD/libserialshim.so" xvfb-run -a mono "$runner" CALDARO.FENMERO.Tests.dll) 2>&1 | tee "$log"
+# -noshadow: SQLite finds its native library next to the test assembly. The tests use caldaro.db and PlotData/ in their working directory; the serial shim lets Mono open ptys.
+(cd "$out" && rm -rf caldaro.db PlotData && LD_PRELOAD="$PWD/libserialshim.so" timeout 900 xvfb-run -a mono "$runner" CALDARO.FENMERO.Tests.dll -noshadow) 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
 failed=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
