@@ -163,6 +163,15 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonTextBox : TextBox
     {
+        /// <summary>
+        /// The Windows text box inside KryptonTextBox gives line breaks as "\r\n"; Mono's TextBox gives
+        /// "\n" alone, so they are read back as "\r\n".
+        /// </summary>
+        public override string Text
+        {
+            get => base.Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
+            set => base.Text = value;
+        }
     }
 
     public class KryptonComboBox : ComboBox, ISupportInitialize
