@@ -1,11 +1,6 @@
-// Tests of LeakCheckDevice against the detector stand-in (stubs/LeakDetector, copied next to this
-// assembly) over a socat pty pair. Mono's SerialPort opens a pty only with the serial shim: run
-// the runner with LD_PRELOAD=<this output folder>/libserialshim.so (built there by
-// stubs/native/native.targets).
+// Tests of LeakCheckDevice against the detector stand-in over a socat pty pair (DetectorStandIn).
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
@@ -16,18 +11,13 @@ namespace CALDARO.FENMERO.Tests
 {
     public class LeakCheckDeviceTests : IDisposable
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "leakcheck-" + Guid.NewGuid().ToString("N"));
-        private readonly List<Process> _processes = new List<Process>();
+        private readonly DetectorStandIn _detector = new DetectorStandIn();
         private readonly List<LeakCheckInfo> _infos = new List<LeakCheckInfo>();
         private readonly LeakCheckDevice _device;
 
         public LeakCheckDeviceTests()
         {
-            Directory.CreateDirectory(_dir);
-            StartProcess("socat", $"pty,raw,echo=0,link={_dir}/detector pty,raw,echo=0,link={_dir}/program");
-            Assert.True(SpinWait.SpinUntil(() => File.Exists(_dir + "/detector") && File.Exists(_dir + "/program"),
-                TimeSpan.FromSeconds(5)));
-            _device = new LeakCheckDevice(_dir + "/program", 9600, Parity.None, StopBits.One);
+            _device = new LeakCheckDevice(_detector.Port, 9600, Parity.None, StopBits.One);
             _device.InfoHandler += info =>
             {
                 lock (_infos) _infos.Add(info);
@@ -35,24 +25,17 @@ namespace CALDARO.FENMERO.Tests
         }
 
         /// <summary>
-        /// Starts the stand-in with short phases and waits for its first answer.
+        /// Starts the stand-in and waits for its first answer.
         /// </summary>
         private void StartDetector()
         {
-            // The runner shadow-copies this assembly, so the stand-in is found in the base folder.
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LeakDetector.exe");
-            StartProcess("mono", $"\"{exe}\" --port {_dir}/detector --leak 3.0E-7 --times 0.5,1,1.5");
+            _detector.Start("3.0E-7");
             Assert.True(SpinWait.SpinUntil(() => Infos().Any(), TimeSpan.FromSeconds(10)));
         }
 
         private LeakCheckInfo[] Infos()
         {
             lock (_infos) return _infos.ToArray();
-        }
-
-        private void StartProcess(string file, string arguments)
-        {
-            _processes.Add(Process.Start(new ProcessStartInfo(file, arguments) {UseShellExecute = false}));
         }
 
         [Fact]
@@ -101,17 +84,7 @@ namespace CALDARO.FENMERO.Tests
         public void Dispose()
         {
             _device.StopBGTask();
-            // The stand-in before socat, so it is still running when killed.
-            foreach (var process in Enumerable.Reverse(_processes))
-            {
-                if (!process.HasExited)
-                {
-                    process.Kill();
-                    process.WaitForExit(2000);
-                }
-            }
-
-            Directory.Delete(_dir, true);
+            _detector.Dispose();
         }
     }
 }

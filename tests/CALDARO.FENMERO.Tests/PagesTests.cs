@@ -1,21 +1,27 @@
-// Tests of the pages and dialogs as the program joins them, on caldaro.db in the working directory.
-// They open forms, so the runner runs under Xvfb. Message boxes are answered with OK by a timer;
-// clicks wait until no waiting box of a page's search is open.
+// Tests of the pages and dialogs as the program joins them, on caldaro.db in the working directory
+// and, for the leak-check pages, the detector stand-in (DetectorStandIn). They open forms, so the
+// runner runs under Xvfb. Message boxes are answered with OK by a timer; clicks wait until no
+// waiting box of a page's search is open.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CALDARO.Database;
 using CALDARO.Database.Model;
+using CALDARO.DeviceProtocol.Modbus.LeakCheck;
 using CALDARO.FENMERO.Page.DeviceManage;
+using CALDARO.FENMERO.Page.DeviceSetting;
+using CALDARO.FENMERO.Page.History;
 using CALDARO.FENMERO.Page.LeakCheck;
 using CALDARO.FENMERO.Page.UserManage;
 using CALDARO.FENMERO.TipFrm;
 using ComponentFactory.Krypton.Toolkit;
+using ScottPlot.Plottable;
 using Xunit;
 using UserManagePage = CALDARO.FENMERO.Page.UserManagePage.UserManagePage;
 
@@ -30,7 +36,9 @@ namespace CALDARO.FENMERO.Tests
         private readonly string _id = Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly List<Form> _forms = new List<Form>();
         private readonly List<string> _messageCaptions = new List<string>();
+        private readonly List<LeakCheckSinglePage> _leakCheckPages = new List<LeakCheckSinglePage>();
         private System.Windows.Forms.Timer _messageBoxCloser;
+        private DetectorStandIn _detector;
 
         public PagesTests()
         {
@@ -43,8 +51,12 @@ namespace CALDARO.FENMERO.Tests
 
         public void Dispose()
         {
+            // A search that a page has begun ends before its form goes.
+            Pump(0.5);
+            _leakCheckPages.ForEach(x => x.StopBgThreads());
             _forms.ForEach(x => x.Dispose());
             _messageBoxCloser?.Dispose();
+            _detector?.Dispose();
         }
 
         /// <summary>
@@ -88,6 +100,44 @@ namespace CALDARO.FENMERO.Tests
             Assert.True(condition());
         }
 
+        private static void Pump(double seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            PumpUntil(() => DateTime.Now >= end);
+        }
+
+        private static object Field(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Does open, which shows a modal dialog, and hands the first open form that matches to
+        /// answer, which closes it.
+        /// </summary>
+        private static void Answer(Func<Form, bool> match, Action<Form> answer, Action open)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && match(x));
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        answer(dialog);
+                    }
+                };
+                timer.Start();
+                open();
+            }
+        }
+
         private static bool Idle()
         {
             return !Application.OpenForms.OfType<WaitingForm>().Any();
@@ -99,11 +149,11 @@ namespace CALDARO.FENMERO.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, 0) });
         }
 
-        private AddDevicePanel AddDevice(string name)
+        private AddDevicePanel AddDevice(string name, string port = NoPort)
         {
             AddDevicePanel panel = Show(new AddDevicePanel());
             Find<KryptonTextBox>(panel, "deviceNameTBox").Text = name;
-            Find<KryptonComboBox>(panel, "serialPortCBox").Text = NoPort;
+            Find<KryptonComboBox>(panel, "serialPortCBox").Text = port;
             Find<KryptonButton>(panel, "okBtn").PerformClick();
             return panel;
         }
@@ -114,6 +164,238 @@ namespace CALDARO.FENMERO.Tests
             {
                 db.DeviceConfigurations.RemoveRange(db.DeviceConfigurations.Where(x => x.DeviceName == name));
                 db.SaveChanges();
+            }
+        }
+
+        /// <summary>
+        /// Starts the detector stand-in; a test on it settles toward the given leak rate. Its
+        /// factory alarm 1 is 5.00E-07.
+        /// </summary>
+        private DetectorStandIn StartDetector(string leak)
+        {
+            _detector = new DetectorStandIn();
+            _detector.Start(leak);
+            return _detector;
+        }
+
+        /// <summary>
+        /// Adds a device on the stand-in through the device dialog and shows the leak-check page
+        /// that LeakCheckPage makes for it, once its first reading has arrived.
+        /// </summary>
+        private LeakCheckSinglePage ShowLeakCheckPage(DetectorStandIn detector, string name)
+        {
+            AddDevice(name, detector.Port);
+            LeakCheckPage leakCheckPage = new LeakCheckPage { Dock = DockStyle.Fill };
+            Show(new Form()).Controls.Add(leakCheckPage);
+            leakCheckPage.LoadPage();
+            LeakCheckSinglePage page = (LeakCheckSinglePage)Find<TabControl>(leakCheckPage, "tabControl").TabPages
+                .Cast<TabPage>().Single(x => x.Text == name).Tag;
+            _leakCheckPages.Add(page);
+            KryptonLabel status = Find<KryptonLabel>(page, "currentWorkStatusLabel");
+            PumpUntil(() => status.Text == Properties.Resources.leakDetectorStatus_Standby);
+            return page;
+        }
+
+        private static List<CheckRecord> Records(params string[] codes)
+        {
+            using (CALDARODbContext db = new CALDARODbContext())
+            {
+                return db.CheckRecords.Where(x => codes.Contains(x.Code)).OrderBy(x => x.Code).ToList();
+            }
+        }
+
+        [Fact]
+        public void MenuItemsPutTheirPagesIntoTheContentPanel()
+        {
+            MainForm form = Show(new MainForm());
+            KryptonListBox menu = Find<KryptonListBox>(form, "menuListBox");
+            Control.ControlCollection content = Find<KryptonSplitContainer>(form, "kryptonSplitContainer1").Panel2.Controls;
+            foreach (Type page in new[] { typeof(LeakCheckPage), typeof(HistoryPanel), typeof(DeviceManagePage) })
+            {
+                menu.SelectedIndex++;
+                Pump(0.5);
+                Assert.IsType(page, content.Cast<Control>().Single());
+            }
+        }
+
+        [Fact]
+        public void TwoCodesOfOneTestGiveOneRecordEach()
+        {
+            string name = "device-" + _id;
+            string[] codes = { "A-" + _id, "B-" + _id };
+            try
+            {
+                LeakCheckSinglePage page = ShowLeakCheckPage(StartDetector("1.0E-6"), name);
+                // As a scanner types them: a code, Enter, the next code.
+                Find<KryptonTextBox>(page, "codeTBox").Text = codes[0] + Environment.NewLine + codes[1];
+                Find<KryptonButton>(page, "runBtn").PerformClick();
+                PumpUntil(() => Records(codes).Count == 2);
+
+                List<CheckRecord> records = Records(codes);
+                Assert.Equal(codes, records.Select(x => x.Code));
+                // The stand-in's leak rate is above alarm 1.
+                Assert.All(records, x => Assert.Equal("NG", x.Result));
+                Assert.Equal("5.00E-07", records[0].OkLeakRate);
+                Assert.Single(records.Select(x => x.PlotDataEntry).Distinct());
+                Assert.True(File.Exists("./PlotData/" + records[0].PlotDataEntry));
+            }
+            finally
+            {
+                DeleteDevices(name);
+            }
+        }
+
+        /// <summary>
+        /// The page's readings come from the test alone, as its device's polling hands them on:
+        /// a peak above alarm 1 (5.00E-07), then a final value below it.
+        /// </summary>
+        [Fact]
+        public void LeakCheckJudgesPeakOrFinalValueAndNAWithoutAlarm()
+        {
+            string name = "device-" + _id;
+            try
+            {
+                LeakCheckSinglePage page = ShowLeakCheckPage(StartDetector("1.0E-6"), name);
+                page.Suspend();
+                Pump(0.5);
+                MethodInfo handler = typeof(LeakCheckSinglePage).GetMethod("LeakCheckDataHandler", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<string, CheckRecord> test = code =>
+                {
+                    Find<KryptonTextBox>(page, "codeTBox").Text = code;
+                    Find<KryptonButton>(page, "runBtn").PerformClick();
+                    foreach (var (status, leakRate) in new[]
+                    {
+                        (LeakCheckDeviceStatus.Start, 1.0E-9), (LeakCheckDeviceStatus.LeakDetecting, 2.0E-6),
+                        (LeakCheckDeviceStatus.LeakDetecting, 2.0E-6), (LeakCheckDeviceStatus.LeakDetecting, 1.0E-7),
+                        (LeakCheckDeviceStatus.Standby, 1.0E-7)
+                    })
+                    {
+                        handler.Invoke(page, new object[] { new LeakCheckInfo { DeviceStatus = status, LeakRate = leakRate, LeakCheckPortPressure = 5 } });
+                        // The plot samples the latest reading every 0.2 s.
+                        Pump(0.5);
+                    }
+                    return Records(code).Single();
+                };
+
+                CheckRecord peak = test("peak-" + _id);
+                Assert.StartsWith("2.00E-06 ", peak.LeakRate);
+                Assert.Equal("NG", peak.Result);
+
+                Find<KryptonComboBox>(page, "judgementCBox").SelectedIndex = 1;
+                CheckRecord final = test("final-" + _id);
+                Assert.StartsWith("1.00E-07 ", final.LeakRate);
+                Assert.Equal("OK", final.Result);
+
+                Find<KryptonComboBox>(page, "qualifiedLeakageRateStandardCBox").SelectedIndex = 4;
+                CheckRecord none = test("none-" + _id);
+                Assert.Equal(new[] { "NA", "NA" }, new[] { none.Result, none.OkLeakRate });
+            }
+            finally
+            {
+                DeleteDevices(name);
+            }
+        }
+
+        [Fact]
+        public void DetectorSettingIsWrittenAndANonNumberRefused()
+        {
+            LeakCheckDevice device = new LeakCheckDevice(StartDetector("3.0E-7").Port, 9600, Parity.None, StopBits.One);
+            try
+            {
+                Func<DeviceSettingPanel> open = () =>
+                {
+                    DeviceSettingPanel panel = Show(new DeviceSettingPanel(device, "D"));
+                    PumpUntil(() => Idle() && Find<KryptonTextBox>(panel, "warningBaseValueTBox").Text != "");
+                    return panel;
+                };
+                DeviceSettingPanel first = open();
+                Find<KryptonTextBox>(first, "warningBaseValueTBox").Text = "3.2";
+                Find<KryptonButton>(first, "warningBaseValueBtn").PerformClick();
+                Assert.Equal("3.2", Find<KryptonTextBox>(open(), "warningBaseValueTBox").Text);
+
+                Find<KryptonTextBox>(first, "warningBaseValueTBox").Text = "abc";
+                Find<KryptonButton>(first, "warningBaseValueBtn").PerformClick();
+                PumpUntil(() => _messageCaptions.Contains(first.Text));
+                Assert.Equal(32, device.GetWarning1BaseValue());
+            }
+            finally
+            {
+                device.StopBGTask();
+            }
+        }
+
+        [Fact]
+        public void HistoryListsPagesAndExportsMatchingRecordsAndShowsTheirCurve()
+        {
+            string code = "H-" + _id;
+            string entry = "plot-" + _id;
+            string path = Path.Combine(Path.GetTempPath(), code + ".xlsx");
+            // The start time picker is checked and set to the time the page is made.
+            HistoryPanel panel = new HistoryPanel { Dock = DockStyle.Fill };
+            PlotDataStorager.Save(entry, new PlotData
+            {
+                IntervalLeakCheck = 0.2,
+                HSpanAreas = new List<HSpanArea>(),
+                LeakRateDatas = new List<double> { 1.0E-7, 1.0E-6 },
+                VacuumDegreeDatas = new List<double> { 20, 10 }
+            });
+            using (CALDARODbContext db = new CALDARODbContext())
+            {
+                // 20 OK and one NG record with the code, one OK record without it.
+                for (int i = 0; i < 22; i++)
+                {
+                    db.CheckRecords.Add(new CheckRecord
+                    {
+                        Code = i < 21 ? code + "-" + i : "other-" + _id, LeakRate = "1.00E-06", OkLeakRate = "5.00E-07",
+                        LeakCheckPressure = "1.00E+01", Result = i == 20 ? "NG" : "OK", PlotDataEntry = entry,
+                        Time = DateTime.Now.Ticks + i
+                    });
+                }
+                db.SaveChanges();
+            }
+
+            Find<KryptonTextBox>(panel, "codeTBox").Text = code;
+            Find<KryptonComboBox>(panel, "resultCBox").SelectedItem = "OK";
+            Show(new Form()).Controls.Add(panel);
+            KryptonDataGridView grid = Find<KryptonDataGridView>(panel, "dataGridView");
+            KryptonLabel pageCount = Find<KryptonLabel>(panel, "maxPageCountLabel");
+            PumpUntil(() => Idle() && grid.Rows.Count == 20 && pageCount.Text == "1");
+            Find<KryptonComboBox>(panel, "pageSizeCBox").SelectedItem = "10";
+            PumpUntil(() => Idle() && grid.Rows.Count == 10 && pageCount.Text == "2");
+            Assert.All(grid.Rows.Cast<DataGridViewRow>(), x =>
+            {
+                Assert.StartsWith(code + "-", (string)x.Cells[1].Value);
+                Assert.Equal("OK", x.Cells[5].Value);
+            });
+            Find<KryptonButton>(panel, "nextPageBtn").PerformClick();
+            PumpUntil(() => Idle() && grid.Rows.Count == 10 && (int)grid.Rows[0].Cells[0].Value == 11 && Find<KryptonTextBox>(panel, "pageIndexTBox").Text == "2");
+
+            // Leak rates 1E-07 and 1E-06 sit on the ticks at 12 and 14.
+            double[] shown = null;
+            Answer(x => x is HistoryLeakRatePlotForm, x =>
+            {
+                shown = ((SignalPlot)Field(x, "_leakRatePlot")).Ys;
+                x.Close();
+            }, () => ClickCell(grid, "plot"));
+            Assert.Equal(new[] { 12.0, 14.0 }, shown);
+
+            // Mono's save dialog is answered through its own fields.
+            Answer(x => x.GetType().Name == "DialogForm", x =>
+            {
+                object dialog = Field(x, "owner");
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+            }, () => Find<KryptonButton>(panel, "exportBtn").PerformClick());
+            try
+            {
+                PumpUntil(() => Idle() && _messageCaptions.Any());
+                var rows = MiniExcelLibs.MiniExcel.Query(path, useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
+                Assert.Equal(20, rows.Count);
+                Assert.All(rows, x => Assert.Equal("OK", x["Result"]));
+            }
+            finally
+            {
+                File.Delete(path);
             }
         }
 

@@ -1,12 +1,7 @@
-using CALDARO.Common.Util;
 using CALDARO.Database;
 using CALDARO.Database.Model;
 using CALDARO.FENMERO;
-using CALDARO.FENMERO.ReportModel;
-using MiniExcelLibs;
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -59,29 +54,6 @@ namespace CALDARO.FENMERO.Tests
             using (var db = new CALDARODbContext())
             {
                 Assert.Equal("OK", db.CheckRecords.Single(x => x.Code == code).Result);
-            }
-        }
-
-        [Fact]
-        public void ExportedHistoryReadsBackWithItsRows()
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
-            var reports = new List<HistoryReport>
-            {
-                new HistoryReport { Code = "A1", LeakRate = "1.20E-06", Result = "OK", Time = "2026-12-13 10:00:00" },
-                new HistoryReport { Code = "A2", LeakRate = "3.00E-05", Result = "NG", Time = "2026-12-13 10:01:00" },
-            };
-            try
-            {
-                ExcelUtil.ExportExcel(path, reports);
-
-                var rows = MiniExcel.Query(path, useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
-                Assert.Equal(new[] { "A1", "A2" }, rows.Select(x => x["Code"].ToString()));
-                Assert.Equal("NG", rows[1]["Result"].ToString());
-            }
-            finally
-            {
-                File.Delete(path);
             }
         }
     }
