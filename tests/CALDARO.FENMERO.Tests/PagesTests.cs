@@ -108,12 +108,12 @@ namespace CALDARO.FENMERO.Tests
 
         private static object Field(object owner, string name)
         {
-            Type type = owner.GetType();
-            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            FieldInfo field = null;
+            for (Type type = owner.GetType(); field == null; type = type.BaseType)
             {
-                type = type.BaseType;
+                field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
             }
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return field.GetValue(owner);
         }
 
         /// <summary>
