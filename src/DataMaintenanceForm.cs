@@ -58,7 +58,7 @@ namespace CALDARO.FENMERO
             {
                 WaitingForm waitingForm = new WaitingForm();
                 // Queued ahead of the Invoke below, so the form is open when Close runs.
-                BeginInvoke(new Action(() => { waitingForm.ShowDialog(); }));
+                BeginInvoke(new Action(() => { waitingForm.ShowDialog(); waitingForm.Dispose(); }));
 
                 int count = 0;
                 Exception error = null;

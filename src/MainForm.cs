@@ -7,6 +7,7 @@ using CALDARO.FENMERO.Page.LeakCheck;
 using CALDARO.FENMERO.Page.UserManagePage;
 using CALDARO.FENMERO.TipFrm;
 using System;
+using System.Configuration;
 using System.Data.SQLite;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -130,7 +131,7 @@ namespace CALDARO.FENMERO
                             Account = "admin",
                             UserName = "Admin",
                             Authority = Database.Model.UserAuthority.Admin,
-                            Password = "123456",
+                            Password = ConfigurationManager.AppSettings["adminPassword"],
                             CreateTime = DateTime.Now.Ticks,
                             Enable = true,
                         };
@@ -202,6 +203,7 @@ namespace CALDARO.FENMERO
                 // Items 3 and 4 open modal dialogs and never become the last index.
                 DataMaintenanceForm dataMaintenanceForm = new DataMaintenanceForm();
                 dataMaintenanceForm.ShowDialog();
+                dataMaintenanceForm.Dispose();
 
                 // 不切换到数据维护窗口，切换回上一个按钮选择状态（菜单按钮）
                 if (_menuLastIndex != -1)
@@ -221,6 +223,7 @@ namespace CALDARO.FENMERO
             {
                 LanguageForm languageForm = new LanguageForm();
                 languageForm.ShowDialog();
+                languageForm.Dispose();
 
                 // 不切换到切换语言窗口（因为设置语言后需要重启），切换会上一个按钮选择状态（菜单按钮）
                 if (_menuLastIndex != -1)

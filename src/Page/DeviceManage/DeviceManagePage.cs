@@ -136,31 +136,46 @@ namespace CALDARO.FENMERO.Page.DeviceManage
                 BeginInvoke((EventHandler)delegate (object eventSender, EventArgs b)
                 {
                     waitingForm.ShowDialog();
+                    waitingForm.Dispose();
                 });
 
-                using (CALDARODbContext db = new CALDARODbContext())
+                try
                 {
-                    var query = db.DeviceConfigurations.AsQueryable();
-                    if (!string.IsNullOrWhiteSpace(_lastDeviceName))
+                    using (CALDARODbContext db = new CALDARODbContext())
                     {
-                        query = query.Where(x => x.DeviceName.Contains(_lastDeviceName));
-                    }
+                        var query = db.DeviceConfigurations.AsQueryable();
+                        if (!string.IsNullOrWhiteSpace(_lastDeviceName))
+                        {
+                            query = query.Where(x => x.DeviceName.Contains(_lastDeviceName));
+                        }
 
-                    //The total count of all data
-                    var totalCount = query.Count();
+                        //The total count of all data
+                        var totalCount = query.Count();
 
-                    // Skip needs an ordered query in LINQ to Entities, so pages after the first
-                    // are sorted by Id.
-                    if (pageIndex > 1)
-                    {
-                        //Querying data by paging.
-                        _deviceList = query.OrderBy(x => x.Id).Skip((pageIndex - 1) * _pageSize).Take(_pageSize).ToList();
+                        // Every page is sorted by Id, as the search's first page is; Skip also needs
+                        // an ordered query in LINQ to Entities.
+                        if (pageIndex > 1)
+                        {
+                            //Querying data by paging.
+                            _deviceList = query.OrderBy(x => x.Id).Skip((pageIndex - 1) * _pageSize).Take(_pageSize).ToList();
+                        }
+                        else
+                        {
+                            //Querying data by paging.
+                            _deviceList = query.OrderBy(x => x.Id).Take(_pageSize).ToList();
+                        }
                     }
-                    else
+                }
+                catch (Exception ex)
+                {
+                    // The Invoke below is not reached, so the waiting form is closed here and the
+                    // failure shown.
+                    Invoke((EventHandler)delegate (object eventSender, EventArgs args)
                     {
-                        //Querying data by paging.
-                        _deviceList = query.Take(_pageSize).ToList();
-                    }
+                        waitingForm.Close();
+                        KryptonMessageBox.Show(ex.Message, kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    });
+                    return;
                 }
 
                 Invoke((EventHandler)delegate (object eventSender, EventArgs e)
@@ -207,34 +222,49 @@ namespace CALDARO.FENMERO.Page.DeviceManage
                 BeginInvoke((EventHandler)delegate (object eventSender, EventArgs args)
                 {
                     waitingForm.ShowDialog();
+                    waitingForm.Dispose();
                 });
 
-                using (CALDARODbContext db = new CALDARODbContext())
+                try
                 {
-                    var query = db.DeviceConfigurations.AsQueryable();
-                    if (!string.IsNullOrWhiteSpace(_lastDeviceName))
+                    using (CALDARODbContext db = new CALDARODbContext())
                     {
-                        query = query.Where(x => x.DeviceName.Contains(_lastDeviceName));
+                        var query = db.DeviceConfigurations.AsQueryable();
+                        if (!string.IsNullOrWhiteSpace(_lastDeviceName))
+                        {
+                            query = query.Where(x => x.DeviceName.Contains(_lastDeviceName));
+                        }
+
+                        //The total count of all data
+                        var totalCount = query.Count();
+
+                        // An empty result gives 0 pages and the page box shows 0; with no rows on
+                        // screen the first, last, next and previous buttons do nothing.
+                        if (totalCount== 0)
+                        {
+                            pageCount = 0;
+                        }
+                        else
+                        {
+                            // Ceiling division: 25 rows at 10 per page gives 24 / 10 + 1 = 3 pages; 20
+                            // rows gives 19 / 10 + 1 = 2.
+                            pageCount = ((totalCount-1) / _pageSize +1); //The total pages
+                        }                     
+
+                        //Querying data by paging.
+                        _deviceList = query.OrderBy(x => x.Id).Take(_pageSize).ToList();
                     }
-
-                    //The total count of all data
-                    var totalCount = query.Count();
-
-                    // An empty result gives 0 pages and the page box shows 0; with no rows on
-                    // screen the first, last, next and previous buttons do nothing.
-                    if (totalCount== 0)
+                }
+                catch (Exception ex)
+                {
+                    // The Invoke below is not reached, so the waiting form is closed here and the
+                    // failure shown.
+                    Invoke((EventHandler)delegate (object eventSender, EventArgs args)
                     {
-                        pageCount = 0;
-                    }
-                    else
-                    {
-                        // Ceiling division: 25 rows at 10 per page gives 24 / 10 + 1 = 3 pages; 20
-                        // rows gives 19 / 10 + 1 = 2.
-                        pageCount = ((totalCount-1) / _pageSize +1); //The total pages
-                    }                     
-
-                    //Querying data by paging.
-                    _deviceList = query.OrderBy(x => x.Id).Take(_pageSize).ToList();
+                        waitingForm.Close();
+                        KryptonMessageBox.Show(ex.Message, kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    });
+                    return;
                 }
 
                 Invoke((EventHandler)delegate (object eventSender, EventArgs args)

@@ -443,6 +443,7 @@ namespace CALDARO.FENMERO.Page.DeviceSetting
                         // block. BeginInvoke is used so this worker does not wait for the dialog
                         // and can go on reading.
                         waitingForm.ShowDialog();
+                        waitingForm.Dispose();
                     }));
 
                     // The reads run one after another. If any read throws, the rest are skipped

@@ -220,14 +220,14 @@ namespace CALDARO.FENMERO.Page.History
             //设置曲线渲染区域，默认渲染80个数据
             int num = 80;
             // The view shows the last 80 x units. For example, 100 samples at interval 1 open on
-            // 20..99. Shorter records open on 0..80.
+            // 20..100, ending on the last sample. Shorter records open on 0..80.
             if (_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck > num)
             {
-                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num, (_plotData.LeakRateDatas.Count - 1) * _plotData.IntervalLeakCheck, -1, 24, yAxisIndex: 0);
-                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num, (_plotData.LeakRateDatas.Count - 1) * _plotData.IntervalLeakCheck, -1, 20, yAxisIndex: 1);
+                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num, _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck, -1, 24, yAxisIndex: 0);
+                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num, _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck, -1, 20, yAxisIndex: 1);
                 // The opening range is stored so a double-click can return to it.
                 _xRenderStartIndex = _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num;
-                _xRenderEndIndex = (_plotData.LeakRateDatas.Count - 1) * _plotData.IntervalLeakCheck;
+                _xRenderEndIndex = _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck;
             }
             else
             {
@@ -359,7 +359,7 @@ namespace CALDARO.FENMERO.Page.History
                 return;
             }
 
-            if (nearXValue < _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck)
+            if (nearXValue <= _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck)
             {
                 // Because of the OffsetX shift, x = interval maps to index 0. Any x below the
                 // first sample gives -1 and is rejected below.
@@ -474,6 +474,7 @@ namespace CALDARO.FENMERO.Page.History
                          // ShowDialog is queued with BeginInvoke, so the worker does not block on
                          // the modal wait form and goes straight on to the export.
                          waiting.ShowDialog();
+                         waiting.Dispose();
                      }));
                     try
                     {
@@ -496,6 +497,7 @@ namespace CALDARO.FENMERO.Page.History
                         Invoke(new EventHandler((o, ev) =>
                         {
                             waiting.Close();
+                            KryptonMessageBox.Show(ec.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }));
                         throw ec;
                     }

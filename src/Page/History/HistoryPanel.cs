@@ -81,49 +81,64 @@ namespace CALDARO.FENMERO.Page.History
                 this.BeginInvoke(new EventHandler((i, j) =>
                 {
                     waitingForm.ShowDialog();
+                    waitingForm.Dispose();
                 }));
 
 
-                using (var dbContext = new Database.CALDARODbContext())
+                try
                 {
-                    var queryRecord = dbContext.CheckRecords.AsQueryable();
-
-                    // Time is stored as ticks, so the picker values are compared by Ticks. The
-                    // start is inclusive and the end is exclusive. When a picker is unchecked,
-                    // MinValue or MaxValue leaves that side of the range unbounded.
-                    queryRecord = queryRecord.Where(x => x.Time >= _lastStartTime.Ticks && x.Time < _lastEndTime.Ticks);
-
-
-                    if(!string.IsNullOrWhiteSpace(_lastCode))           // 料号查询
+                    using (var dbContext = new Database.CALDARODbContext())
                     {
-                        // Contains gives a substring match on the part code, not an exact match.
-                        queryRecord = queryRecord.Where(x => x.Code.Contains(_lastCode));
+                        var queryRecord = dbContext.CheckRecords.AsQueryable();
+
+                        // Time is stored as ticks, so the picker values are compared by Ticks. The
+                        // start is inclusive and the end is exclusive. When a picker is unchecked,
+                        // MinValue or MaxValue leaves that side of the range unbounded.
+                        queryRecord = queryRecord.Where(x => x.Time >= _lastStartTime.Ticks && x.Time < _lastEndTime.Ticks);
+
+
+                        if(!string.IsNullOrWhiteSpace(_lastCode))           // 料号查询
+                        {
+                            // Contains gives a substring match on the part code, not an exact match.
+                            queryRecord = queryRecord.Where(x => x.Code.Contains(_lastCode));
+                        }
+
+
+                        // ALL, like an empty selection, applies no result filter.
+                        if(!string.IsNullOrWhiteSpace(_lastResult) && _lastResult != "ALL")     // 结果查询
+                        {
+                            queryRecord = queryRecord.Where(x => x.Result == _lastResult);
+                        }
+
+                        // The total is counted before Take so that the page count reflects every
+                        // matching record.
+                        int maxCount = queryRecord.Count();
+
+                        if(maxCount == 0)
+                        {
+                            pageCount = 0;
+                        }
+                        else
+                        {
+                            // This is a ceiling division. For example, 41 records at 20 per page gives
+                            // (40 / 20) + 1 = 3 pages, and exactly 40 gives 2. Zero records is handled
+                            // separately, so it shows 0 pages rather than 1.
+                            pageCount = ( ( maxCount - 1 ) / this._pageSize ) + 1;
+                        }
+
+                        recordList = queryRecord.OrderBy(x => x.Time).Take(this._pageSize).ToList();
                     }
-
-
-                    // ALL, like an empty selection, applies no result filter.
-                    if(!string.IsNullOrWhiteSpace(_lastResult) && _lastResult != "ALL")     // 结果查询
+                }
+                catch (Exception ex)
+                {
+                    // The Invoke below is not reached, so the waiting form is closed here and the
+                    // failure shown.
+                    this.Invoke(new EventHandler((i, j) =>
                     {
-                        queryRecord = queryRecord.Where(x => x.Result == _lastResult);
-                    }
-
-                    // The total is counted before Take so that the page count reflects every
-                    // matching record.
-                    int maxCount = queryRecord.Count();
-
-                    if(maxCount == 0)
-                    {
-                        pageCount = 0;
-                    }
-                    else
-                    {
-                        // This is a ceiling division. For example, 41 records at 20 per page gives
-                        // (40 / 20) + 1 = 3 pages, and exactly 40 gives 2. Zero records is handled
-                        // separately, so it shows 0 pages rather than 1.
-                        pageCount = ( ( maxCount - 1 ) / this._pageSize ) + 1;
-                    }
-
-                    recordList = queryRecord.OrderBy(x => x.Time).Take(this._pageSize).ToList();
+                        waitingForm.Close();
+                        KryptonMessageBox.Show(ex.Message, this.kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                    return;
                 }
 
                 this.Invoke(new System.EventHandler((i,j) =>
@@ -213,40 +228,56 @@ namespace CALDARO.FENMERO.Page.History
                 this.BeginInvoke(new EventHandler((e, x) =>
                 {
                     waitingForm.ShowDialog();
+                    waitingForm.Dispose();
                 }));
 
 
-                using (var dbContext = new Database.CALDARODbContext())
+                try
                 {
-                    var queryRecord = dbContext.CheckRecords.AsQueryable();
-
-                    queryRecord = queryRecord.Where(x => x.Time >= _lastStartTime.Ticks && x.Time < _lastEndTime.Ticks);
-
-
-                    if (!string.IsNullOrWhiteSpace(_lastCode))           // 料号查询
+                    using (var dbContext = new Database.CALDARODbContext())
                     {
-                        queryRecord = queryRecord.Where(x => x.Code.Contains(_lastCode));
+                        var queryRecord = dbContext.CheckRecords.AsQueryable();
+
+                        queryRecord = queryRecord.Where(x => x.Time >= _lastStartTime.Ticks && x.Time < _lastEndTime.Ticks);
+
+
+                        if (!string.IsNullOrWhiteSpace(_lastCode))           // 料号查询
+                        {
+                            queryRecord = queryRecord.Where(x => x.Code.Contains(_lastCode));
+                        }
+
+
+                        if (!string.IsNullOrWhiteSpace(_lastResult) && _lastResult != "ALL")     // 结果查询
+                        {
+                            queryRecord = queryRecord.Where(x => x.Result == _lastResult);
+                        }
+
+                        // Pages are 1-based. For example, page 2 at 20 per page skips the first 20
+                        // matching records. Every page is sorted by Time, as the query's first
+                        // page is.
+                        if (pageIndex > 1)
+                        {
+
+                            recordList = queryRecord.OrderBy(x => x.Time).Skip((pageIndex - 1) * this._pageSize).Take(this._pageSize).ToList();
+                        }
+                        else
+                        {
+                            recordList = queryRecord.OrderBy(x => x.Time).Take(this._pageSize).ToList();
+
+                        }
+
                     }
-
-
-                    if (!string.IsNullOrWhiteSpace(_lastResult) && _lastResult != "ALL")     // 结果查询
+                }
+                catch (Exception ex)
+                {
+                    // The Invoke below is not reached, so the waiting form is closed here and the
+                    // failure shown.
+                    this.Invoke(new EventHandler((e, x) =>
                     {
-                        queryRecord = queryRecord.Where(x => x.Result == _lastResult);
-                    }
-
-                    // Pages are 1-based. For example, page 2 at 20 per page skips the first 20
-                    // matching records.
-                    if (pageIndex > 1)
-                    {
-
-                        recordList = queryRecord.OrderBy(x => x.Id).Skip((pageIndex - 1) * this._pageSize).Take(this._pageSize).ToList();
-                    }
-                    else
-                    {
-                        recordList = queryRecord.Take(this._pageSize).ToList();
-
-                    }
-
+                        waitingForm.Close();
+                        KryptonMessageBox.Show(ex.Message, this.kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                    return;
                 }
 
                 this.Invoke(new System.EventHandler((e, x) =>
@@ -310,66 +341,81 @@ namespace CALDARO.FENMERO.Page.History
                     this.BeginInvoke(new EventHandler((s, x) =>
                     {
                         waitingForm.ShowDialog();
+                        waitingForm.Dispose();
                     }));
 
 
-                    using (var dbContext = new Database.CALDARODbContext())
+                    try
                     {
-
-
-                        var queryRecord = dbContext.CheckRecords.AsQueryable();
-
-                        queryRecord = queryRecord.Where(x => x.Time >= _lastStartTime.Ticks && x.Time < _lastEndTime.Ticks);
-
-
-                        // The result and code filters here mirror userQueryBtn_Click, but export
-                        // has no Take, so every matching record is written.
-                        if (!string.IsNullOrWhiteSpace(_lastResult) && _lastResult != "ALL")     // 结果查询
+                        using (var dbContext = new Database.CALDARODbContext())
                         {
-                            if (_lastResult != "NG")     // 结果查询
+
+
+                            var queryRecord = dbContext.CheckRecords.AsQueryable();
+
+                            queryRecord = queryRecord.Where(x => x.Time >= _lastStartTime.Ticks && x.Time < _lastEndTime.Ticks);
+
+
+                            // The result and code filters here mirror userQueryBtn_Click, but export
+                            // has no Take, so every matching record is written.
+                            if (!string.IsNullOrWhiteSpace(_lastResult) && _lastResult != "ALL")     // 结果查询
                             {
-                                queryRecord = queryRecord.Where(x => x.Result == _lastResult);
-                            }
-                            else
-                            {
-                                // For export, NG matches every result other than OK, not only rows
-                                // whose result equals NG.
-                                queryRecord = queryRecord.Where(x => x.Result != "OK");
+                                if (_lastResult != "NG")     // 结果查询
+                                {
+                                    queryRecord = queryRecord.Where(x => x.Result == _lastResult);
+                                }
+                                else
+                                {
+                                    // For export, NG matches every result other than OK, not only rows
+                                    // whose result equals NG.
+                                    queryRecord = queryRecord.Where(x => x.Result != "OK");
+                                }
+
                             }
 
+                            if (!string.IsNullOrWhiteSpace(_lastCode))           // 料号查询
+                            {
+                                queryRecord = queryRecord.Where(x => x.Code.Contains(_lastCode));
+                            }
+
+                            recordList = queryRecord.OrderBy(x => x.Time).ToList();
                         }
 
-                        if (!string.IsNullOrWhiteSpace(_lastCode))           // 料号查询
+
+                        // When nothing matches, no file is written. The dialog must be closed before
+                        // the message box so the two modal windows don't stack.
+                        if(recordList.Count == 0)
                         {
-                            queryRecord = queryRecord.Where(x => x.Code.Contains(_lastCode));
+                            this.Invoke(new EventHandler((x, y) =>
+                            {
+
+                                waitingForm.Close();
+
+                                KryptonMessageBox.Show(Properties.Resources.noData, this.kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+
+                            }));
+
+                            return;
                         }
 
-                        recordList = queryRecord.OrderBy(x => x.Time).ToList();
+
+                        List<CALDARO.FENMERO.ReportModel.HistoryReport> reportList = ConvertToReport(recordList);
+
+                        // The file is written on the worker thread, and the completion message is
+                        // shown only after it returns.
+                        ExcelUtil.ExportExcel<CALDARO.FENMERO.ReportModel.HistoryReport>(exportPath, reportList);
                     }
-
-
-                    // When nothing matches, no file is written. The dialog must be closed before
-                    // the message box so the two modal windows don't stack.
-                    if(recordList.Count == 0)
+                    catch (Exception ex)
                     {
-                        this.Invoke(new EventHandler((x, y) =>
+                        // A failed query or file write closes the waiting form and is shown, like the
+                        // messages below.
+                        this.Invoke(new EventHandler((s, x) =>
                         {
-
                             waitingForm.Close();
-
-                            KryptonMessageBox.Show(Properties.Resources.noData, this.kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-
+                            KryptonMessageBox.Show(ex.Message, this.kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }));
-
                         return;
                     }
-
-
-                    List<CALDARO.FENMERO.ReportModel.HistoryReport> reportList = ConvertToReport(recordList);
-
-                    // The file is written on the worker thread, and the completion message is
-                    // shown only after it returns.
-                    ExcelUtil.ExportExcel<CALDARO.FENMERO.ReportModel.HistoryReport>(exportPath, reportList);
 
 
                     this.Invoke(new EventHandler((s, x) =>

@@ -208,8 +208,12 @@ namespace CALDARO.FENMERO.Page.LeakCheck
                     && _lastLeakCheckStatus != LeakCheckDeviceStatus.Vacuuming)
                 {
                     _isCheckComplete = true;
-                    _leakRatePlot.MinRenderIndex = 0;
-                    _vacuumDegreePlot.MinRenderIndex = 0;
+                    // The series exist only once a plot tick has made them.
+                    if (_leakRatePlot != null)
+                    {
+                        _leakRatePlot.MinRenderIndex = 0;
+                        _vacuumDegreePlot.MinRenderIndex = 0;
+                    }
                 }
 
                 // Invoke is synchronous, so the resets this block makes for Start and Vacuuming
@@ -1281,9 +1285,10 @@ namespace CALDARO.FENMERO.Page.LeakCheck
                 {
                     _currentCount++;
                 }
-
-                SetDataGridViewRows(_records);
             }
+
+            // Outside the lock: this waits for the UI thread, whose handlers take the lock too.
+            SetDataGridViewRows(_records);
         }
 
         /// <summary>
@@ -1337,6 +1342,9 @@ namespace CALDARO.FENMERO.Page.LeakCheck
             _leakCheckDevice.InfoHandler -= LeakCheckDataHandler;
             _leakCheckDevice.ExceptionHandler -= LeakCheckExHandler;
             _leakCheckDevice.StopBGTask();
+            // The page is disposed next, so its plot and peak timers stop for good.
+            _plotUpdateTimer.Dispose();
+            _peakValueUpdateTimer.Dispose();
         }
 
         private void repaintBtn_Click(object sender, EventArgs e)
@@ -1444,6 +1452,7 @@ namespace CALDARO.FENMERO.Page.LeakCheck
             DeviceSettingPanel deviceSettingPanel =
                 new DeviceSettingPanel(_leakCheckDevice, _currentDeviceConfiguration.DeviceName);
             deviceSettingPanel.ShowDialog();
+            deviceSettingPanel.Dispose();
             _leakCheckDevice.Continue();
         }
 

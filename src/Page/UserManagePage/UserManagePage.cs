@@ -57,36 +57,50 @@ namespace CALDARO.FENMERO.Page.UserManagePage
                 int pageCount = 0;
                 // The waiting dialog is queued on the UI thread. Its modal loop keeps pumping
                 // messages, so the later Invoke still runs and its Close ends the dialog.
-                this.BeginInvoke((EventHandler)((e, x) => { frm.ShowDialog(); }));
-                using (CALDARODbContext context = new CALDARODbContext())
+                this.BeginInvoke((EventHandler)((e, x) => { frm.ShowDialog(); frm.Dispose(); }));
+                try
                 {
-                    var stocks = context.Users.AsQueryable();
-                    // A blank or whitespace filter adds no condition. A set filter is a substring
-                    // match.
-                    if (!string.IsNullOrWhiteSpace(_lastAccount))
+                    using (CALDARODbContext context = new CALDARODbContext())
                     {
-                        stocks = stocks.Where(x => x.Account.Contains(_lastAccount));
+                        var stocks = context.Users.AsQueryable();
+                        // A blank or whitespace filter adds no condition. A set filter is a substring
+                        // match.
+                        if (!string.IsNullOrWhiteSpace(_lastAccount))
+                        {
+                            stocks = stocks.Where(x => x.Account.Contains(_lastAccount));
+                        }
+                        if (!string.IsNullOrWhiteSpace(_lastUserName))
+                        {
+                            stocks = stocks.Where(x => x.UserName.Contains(_lastUserName));
+                        }
+                        int stocksCount = stocks.Count();
+                        if (stocksCount == 0)
+                        {
+                            pageCount = 0;
+                        }
+                        else
+                        {
+                            // Ceiling division, needed because the count splits into whole pages. For
+                            // example, 25 rows at 10 per page gives (24 / 10) + 1 = 3. Zero rows takes
+                            // the other branch, since integer division would give (-1 / 10) + 1 = 1
+                            // page.
+                            pageCount = ((stocksCount - 1) / _pageSize) + 1;
+                        }
+                        // A new search always shows page 1. Ordering by Id keeps it in line with the
+                        // ordered Skip used for later pages.
+                        userList = stocks.OrderBy(x => x.Id).Take(_pageSize).ToList();
                     }
-                    if (!string.IsNullOrWhiteSpace(_lastUserName))
+                }
+                catch (Exception ex)
+                {
+                    // The Invoke below is not reached, so the waiting form is closed here and the
+                    // failure shown.
+                    this.Invoke((EventHandler)((e, x) =>
                     {
-                        stocks = stocks.Where(x => x.UserName.Contains(_lastUserName));
-                    }
-                    int stocksCount = stocks.Count();
-                    if (stocksCount == 0)
-                    {
-                        pageCount = 0;
-                    }
-                    else
-                    {
-                        // Ceiling division, needed because the count splits into whole pages. For
-                        // example, 25 rows at 10 per page gives (24 / 10) + 1 = 3. Zero rows takes
-                        // the other branch, since integer division would give (-1 / 10) + 1 = 1
-                        // page.
-                        pageCount = ((stocksCount - 1) / _pageSize) + 1;
-                    }
-                    // A new search always shows page 1. Ordering by Id keeps it in line with the
-                    // ordered Skip used for later pages.
-                    userList = stocks.OrderBy(x => x.Id).Take(_pageSize).ToList();
+                        frm.Close();
+                        KryptonMessageBox.Show(ex.Message, kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                    return;
                 }
 
                 this.Invoke((EventHandler)((e, x) =>
@@ -179,30 +193,44 @@ namespace CALDARO.FENMERO.Page.UserManagePage
             Task.Run(() =>
             {
                 WaitingForm frm = new WaitingForm();
-                this.BeginInvoke((EventHandler)((e, x) => { frm.ShowDialog(); }));
-                using (CALDARODbContext context = new CALDARODbContext())
+                this.BeginInvoke((EventHandler)((e, x) => { frm.ShowDialog(); frm.Dispose(); }));
+                try
                 {
-                    var stocks = context.Users.AsQueryable();
-                    if (!string.IsNullOrWhiteSpace(_lastAccount))
+                    using (CALDARODbContext context = new CALDARODbContext())
                     {
-                        stocks = stocks.Where(x => x.Account.Contains(_lastAccount));
+                        var stocks = context.Users.AsQueryable();
+                        if (!string.IsNullOrWhiteSpace(_lastAccount))
+                        {
+                            stocks = stocks.Where(x => x.Account.Contains(_lastAccount));
+                        }
+                        if (!string.IsNullOrWhiteSpace(_lastUserName))
+                        {
+                            stocks = stocks.Where(x => x.UserName.Contains(_lastUserName));
+                        }
+                        int stocksCount = stocks.Count();
+                        if (pageIndex > 1)//第一页不用跳过，提高查询速度
+                        {
+                            // LINQ to Entities accepts Skip only after OrderBy. For example, page 3 at
+                            // 10 per page skips 20 rows.
+                            userList = stocks.OrderBy(x => x.Id).Skip((pageIndex - 1) * _pageSize)
+                            .Take(_pageSize).ToList();
+                        }
+                        else
+                        {
+                            userList = stocks.OrderBy(x => x.Id).Take(_pageSize).ToList();
+                        }
                     }
-                    if (!string.IsNullOrWhiteSpace(_lastUserName))
+                }
+                catch (Exception ex)
+                {
+                    // The Invoke below is not reached, so the waiting form is closed here and the
+                    // failure shown.
+                    this.Invoke((EventHandler)((e, x) =>
                     {
-                        stocks = stocks.Where(x => x.UserName.Contains(_lastUserName));
-                    }
-                    int stocksCount = stocks.Count();
-                    if (pageIndex > 1)//第一页不用跳过，提高查询速度
-                    {
-                        // LINQ to Entities accepts Skip only after OrderBy. For example, page 3 at
-                        // 10 per page skips 20 rows.
-                        userList = stocks.OrderBy(x => x.Id).Skip((pageIndex - 1) * _pageSize)
-                        .Take(_pageSize).ToList();
-                    }
-                    else
-                    {
-                        userList = stocks.Take(_pageSize).ToList();
-                    }
+                        frm.Close();
+                        KryptonMessageBox.Show(ex.Message, kryptonGroupBox1.Values.Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                    return;
                 }
                 this.Invoke((EventHandler)((e, x) =>
                 {
