@@ -9,7 +9,7 @@ out=tests/CALDARO.FENMERO.Tests/bin/Debug/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 log=$(mktemp)
 # -noshadow: SQLite finds its native library next to the test assembly. The tests use caldaro.db and PlotData/ in their working directory; the serial shim lets Mono open ptys.
-(cd "$out" && rm -rf caldaro.db PlotData && LD_PRELOAD="$PWD/libserialshim.so" xvfb-run -a timeout -k 10 900 mono "$runner" CALDARO.FENMERO.Tests.dll -noshadow) 2>&1 | tee "$log"
+(cd "$out" && rm -rf caldaro.db caldaro.db.aside PlotData && LD_PRELOAD="$PWD/libserialshim.so" xvfb-run -a timeout -k 10 900 mono "$runner" CALDARO.FENMERO.Tests.dll -noshadow) 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
 failed=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')

@@ -10,6 +10,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CALDARO.Database;
 using CALDARO.Database.Model;
@@ -149,6 +150,41 @@ namespace CALDARO.FENMERO.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, 0) });
         }
 
+        /// <summary>
+        /// Does click and waits until its waiting box is closed and a message shown under caption.
+        /// A waiting box left open would hold this thread in its modal loop, so a timer closes it
+        /// after 20 s and the check fails.
+        /// </summary>
+        private void Tells(string caption, Action click)
+        {
+            _messageCaptions.Clear();
+            using (System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 20000 })
+            {
+                watchdog.Tick += (s, e) => Application.OpenForms.OfType<WaitingForm>().ToList().ForEach(x => x.Close());
+                watchdog.Start();
+                click();
+                PumpUntil(() => Idle() && _messageCaptions.Contains(caption));
+            }
+        }
+
+        /// <summary>
+        /// Tells with caldaro.db moved aside, as when the database cannot be reached: a query then
+        /// finds no table.
+        /// </summary>
+        private void FailsWithoutDatabase(string caption, Action click)
+        {
+            File.Move("caldaro.db", "caldaro.db.aside");
+            try
+            {
+                Tells(caption, click);
+            }
+            finally
+            {
+                File.Delete("caldaro.db");
+                File.Move("caldaro.db.aside", "caldaro.db");
+            }
+        }
+
         private AddDevicePanel AddDevice(string name, string port = NoPort)
         {
             AddDevicePanel panel = Show(new AddDevicePanel());
@@ -259,36 +295,73 @@ namespace CALDARO.FENMERO.Tests
                 page.Suspend();
                 Pump(0.5);
                 MethodInfo handler = typeof(LeakCheckSinglePage).GetMethod("LeakCheckDataHandler", BindingFlags.NonPublic | BindingFlags.Instance);
-                Func<string, CheckRecord> test = code =>
+                Action<LeakCheckDeviceStatus, double> sample = (status, leakRate) => handler.Invoke(page, new object[]
+                {
+                    new LeakCheckInfo { DeviceStatus = status, LeakRate = leakRate, LeakCheckPortPressure = 5, NGStatus4 = LeakCheckNGStatus.NG }
+                });
+                var samples = new[]
+                {
+                    (LeakCheckDeviceStatus.Start, 1.0E-9), (LeakCheckDeviceStatus.LeakDetecting, 2.0E-6),
+                    (LeakCheckDeviceStatus.LeakDetecting, 2.0E-6), (LeakCheckDeviceStatus.LeakDetecting, 1.0E-7),
+                    (LeakCheckDeviceStatus.Standby, 1.0E-7)
+                };
+                Func<string, int, CheckRecord> test = (code, count) =>
                 {
                     Find<KryptonTextBox>(page, "codeTBox").Text = code;
                     Find<KryptonButton>(page, "runBtn").PerformClick();
-                    foreach (var (status, leakRate) in new[]
+                    foreach (var (status, leakRate) in samples.Take(count))
                     {
-                        (LeakCheckDeviceStatus.Start, 1.0E-9), (LeakCheckDeviceStatus.LeakDetecting, 2.0E-6),
-                        (LeakCheckDeviceStatus.LeakDetecting, 2.0E-6), (LeakCheckDeviceStatus.LeakDetecting, 1.0E-7),
-                        (LeakCheckDeviceStatus.Standby, 1.0E-7)
-                    })
-                    {
-                        handler.Invoke(page, new object[] { new LeakCheckInfo { DeviceStatus = status, LeakRate = leakRate, LeakCheckPortPressure = 5 } });
+                        sample(status, leakRate);
                         // The plot samples the latest reading every 0.2 s.
                         Pump(0.5);
                     }
-                    return Records(code).Single();
+                    return Records(code).SingleOrDefault();
                 };
 
-                CheckRecord peak = test("peak-" + _id);
+                // Alarm 4 chosen, and back to Standby from a calibration before any plot tick has
+                // made the series: the page stays connected and shows alarm 4's NG status.
+                KryptonComboBox standard = Find<KryptonComboBox>(page, "qualifiedLeakageRateStandardCBox");
+                standard.SelectedIndex = 3;
+                sample(LeakCheckDeviceStatus.VacuumCalibrating, 0);
+                sample(LeakCheckDeviceStatus.Standby, 0);
+                Assert.Equal(Properties.Resources.connText, ((ToolStripStatusLabel)Field(page, "connectStatusLabel")).Text);
+                Assert.Equal(Properties.Resources.ngStatus, Find<KryptonLabel>(page, "leakCheckNGStatuslabel").Text);
+                standard.SelectedIndex = 0;
+
+                CheckRecord peak = test("peak-" + _id, samples.Length);
                 Assert.StartsWith("2.00E-06 ", peak.LeakRate);
                 Assert.Equal("NG", peak.Result);
 
                 Find<KryptonComboBox>(page, "judgementCBox").SelectedIndex = 1;
-                CheckRecord final = test("final-" + _id);
+                CheckRecord final = test("final-" + _id, samples.Length);
                 Assert.StartsWith("1.00E-07 ", final.LeakRate);
                 Assert.Equal("OK", final.Result);
 
-                Find<KryptonComboBox>(page, "qualifiedLeakageRateStandardCBox").SelectedIndex = 4;
-                CheckRecord none = test("none-" + _id);
+                standard.SelectedIndex = 4;
+                CheckRecord none = test("none-" + _id, samples.Length);
                 Assert.Equal(new[] { "NA", "NA" }, new[] { none.Result, none.OkLeakRate });
+
+                // The closing sample comes from the device's thread, which saves the record and
+                // then waits for the UI thread to list it. Until the UI thread pumps again, its
+                // handlers (the clear button, the plot tick) can still take the page's lock.
+                string threadCode = "thread-" + _id;
+                test(threadCode, samples.Length - 1);
+                KryptonLabel status = Find<KryptonLabel>(page, "currentWorkStatusLabel");
+                Task save = Task.Run(() => sample(LeakCheckDeviceStatus.Standby, 1.0E-7));
+                PumpUntil(() => status.Text == Properties.Resources.leakDetectorStatus_Standby);
+                for (DateTime end = DateTime.Now.AddSeconds(20); Records(threadCode).Count == 0 && DateTime.Now < end;)
+                {
+                    Thread.Sleep(50);
+                }
+                Thread.Sleep(300);
+                object locker = Field(page, "_locker");
+                bool free = Monitor.TryEnter(locker, 2000);
+                if (free)
+                {
+                    Monitor.Exit(locker);
+                }
+                PumpUntil(() => save.IsCompleted);
+                Assert.True(free);
             }
             finally
             {
@@ -369,6 +442,8 @@ namespace CALDARO.FENMERO.Tests
             });
             Find<KryptonButton>(panel, "nextPageBtn").PerformClick();
             PumpUntil(() => Idle() && grid.Rows.Count == 10 && (int)grid.Rows[0].Cells[0].Value == 11 && Find<KryptonTextBox>(panel, "pageIndexTBox").Text == "2");
+            string heading = Find<KryptonGroupBox>(panel, "kryptonGroupBox1").Values.Heading;
+            FailsWithoutDatabase(heading, () => Find<KryptonButton>(panel, "firstPageBtn").PerformClick());
 
             // Leak rates 1E-07 and 1E-06 sit on the ticks at 12 and 14.
             double[] shown = null;
@@ -380,12 +455,22 @@ namespace CALDARO.FENMERO.Tests
             Assert.Equal(new[] { 12.0, 14.0 }, shown);
 
             // Mono's save dialog is answered through its own fields.
-            Answer(x => x.GetType().Name == "DialogForm", x =>
+            Action<Control, string> export = (owner, file) => Answer(x => x.GetType().Name == "DialogForm", x =>
             {
                 object dialog = Field(x, "owner");
-                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = file;
                 ((Button)Field(dialog, "openSaveButton")).PerformClick();
-            }, () => Find<KryptonButton>(panel, "exportBtn").PerformClick());
+            }, () => Find<KryptonButton>(owner, "exportBtn").PerformClick());
+            // A file that cannot be written, in a folder that does not exist: the failure is shown.
+            string unwritable = Path.Combine(Path.GetTempPath(), "missing-" + _id, code + ".xlsx");
+            HistoryLeakRatePlotForm plotForm = Show(new HistoryLeakRatePlotForm(PlotDataStorager.Read(entry)));
+            foreach (var (owner, caption) in new[] { ((Control)panel, heading), (plotForm, plotForm.Text) })
+            {
+                Tells(caption, () => export(owner, unwritable));
+            }
+
+            _messageCaptions.Clear();
+            export(panel, path);
             try
             {
                 PumpUntil(() => Idle() && _messageCaptions.Any());
@@ -412,6 +497,8 @@ namespace CALDARO.FENMERO.Tests
                 Show(new Form()).Controls.Add(devicePage);
                 KryptonDataGridView grid = Find<KryptonDataGridView>(devicePage, "dataGridView");
                 PumpUntil(() => Idle() && grid.Rows.Count == 1 && (string)grid.Rows[0].Cells[1].Value == name);
+                FailsWithoutDatabase(Find<KryptonGroupBox>(devicePage, "kryptonGroupBox1").Values.Heading,
+                    () => Find<KryptonButton>(devicePage, "firstPageBtn").PerformClick());
 
                 LeakCheckPage leakCheckPage = new LeakCheckPage();
                 leakCheckPage.LoadPage();
@@ -466,6 +553,8 @@ namespace CALDARO.FENMERO.Tests
             Show(form);
             KryptonDataGridView grid = Find<KryptonDataGridView>(page, "dataGridView");
             PumpUntil(() => Idle() && grid.Rows.Count == 1 && (string)grid.Rows[0].Cells[1].Value == account);
+            FailsWithoutDatabase(Find<KryptonGroupBox>(page, "kryptonGroupBox1").Values.Heading,
+                () => Find<KryptonButton>(page, "userQueryBtn").PerformClick());
 
             Func<User> stored = () =>
             {
