@@ -315,7 +315,7 @@ namespace CALDARO.FENMERO.Tests
                         // The plot samples the latest reading every 0.2 s.
                         Pump(0.5);
                     }
-                    return Records(code).SingleOrDefault();
+                    return count < samples.Length ? null : Records(code).Single();
                 };
 
                 // Alarm 4 chosen, and back to Standby from a calibration before any plot tick has
