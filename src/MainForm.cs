@@ -44,7 +44,7 @@ namespace CALDARO.FENMERO
         /// Posting WM_NCLBUTTONDOWN with HTCAPTION makes Windows treat the press as a title-bar
         /// drag. This is needed because the form has no border or caption.
         /// </summary>
-        private const int VM_NCLBUTTONDOWN = 0xA1;
+        private const int WM_NCLBUTTONDOWN = 0xA1;
         private const int HTCAPTION = 2;
 
         [DllImport("user32.dll")]
@@ -62,7 +62,7 @@ namespace CALDARO.FENMERO
             // The control holding the mouse capture must release it first, or the posted message
             // does not start the window move.
             ReleaseCapture();
-            SendMessage(this.Handle, VM_NCLBUTTONDOWN, HTCAPTION, 0);
+            SendMessage(this.Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
         }
 
         private void hideBtn_Click(object sender, EventArgs e)
@@ -255,7 +255,7 @@ namespace CALDARO.FENMERO
         private void flowLayoutPanel1_MouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(this.Handle, VM_NCLBUTTONDOWN, HTCAPTION, 0);
+            SendMessage(this.Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
         }
     }
 }
