@@ -77,18 +77,18 @@ namespace CALDARO.FENMERO.Page.History
             // Leak rate must be greater than zero, because the loop only ends once the mantissa
             // reaches 1. Converting to decimal lets the repeated multiply by 10 avoid binary
             // rounding in the mantissa.
-            decimal num = (decimal)leakRate;
-            var nump = 0;
-            while (num < 1)
+            decimal tempLeakRate = (decimal)leakRate;
+            var decades = 0;
+            while (tempLeakRate < 1)
             {
-                nump++;
-                num *= 10;
+                decades++;
+                tempLeakRate *= 10;
             }
             // Each decade spans _leakRateTickSpace units, and label k sits at k * spacing, with
             // 1E-13 at 0. The mantissa 1..10 is placed linearly inside its decade. For example,
-            // 3.5E-9 gives nump = 9 and mantissa 3.5, so (13 - 9) * 2 + 2.5 / 10 * 2 = 8.5, just
+            // 3.5E-9 gives decades = 9 and mantissa 3.5, so (13 - 9) * 2 + 2.5 / 10 * 2 = 8.5, just
             // above the "1E-09" tick at 8.
-            return (double)((13 - nump) * _leakRateTickSpace + ((num - 1) / 10 * _leakRateTickSpace));
+            return (double)((13 - decades) * _leakRateTickSpace + ((tempLeakRate - 1) / 10 * _leakRateTickSpace));
         }
 
         /// <summary>
@@ -99,29 +99,30 @@ namespace CALDARO.FENMERO.Page.History
         private double GetLeakCheckPortPressureTick(double leakCheckPortPressure)
         {
             // Pressure must be greater than zero. Values above 10 are divided down and values up
-            // to 10 are multiplied up, so nump ends up negative for high pressures.
-            decimal num = (decimal)leakCheckPortPressure;
-            var nump = 0;
+            // to 10 are multiplied up, so decades ends up negative for high pressures.
+            decimal tempVacuumDegree = (decimal)leakCheckPortPressure;
+            var decades = 0;
 
-            if (num > 10)
+            if (tempVacuumDegree > 10)
             {
-                while (num > 10)
+                while (tempVacuumDegree > 10)
                 {
-                    nump--;
-                    num /= 10;
+                    decades--;
+                    tempVacuumDegree /= 10;
                 }
             }
             else
             {
-                while (num < 1)
+                while (tempVacuumDegree < 1)
                 {
-                    nump++;
-                    num *= 10;
+                    decades++;
+                    tempVacuumDegree *= 10;
                 }
             }
-            // Same layout as the leak-rate axis, with "1E-03" at 0. For example, 250 gives nump =
-            // -2 and mantissa 2.5, so (3 + 2) * 2 + 0.3 = 10.3, just above the "1E+02" tick at 10.
-            return (double)((3 - nump) * _vaccumDegreeTickSpace + ((num - 1) / 10 * _vaccumDegreeTickSpace));
+            // Same layout as the leak-rate axis, with "1E-03" at 0. For example, 250 gives
+            // decades = -2 and mantissa 2.5, so (3 + 2) * 2 + 0.3 = 10.3, just above the
+            // "1E+02" tick at 10.
+            return (double)((3 - decades) * _vaccumDegreeTickSpace + ((tempVacuumDegree - 1) / 10 * _vaccumDegreeTickSpace));
         }
         /// <summary>
         /// 构造函数
@@ -218,23 +219,23 @@ namespace CALDARO.FENMERO.Page.History
             _vacuumDegreePlot.SamplePeriod = _plotData.IntervalLeakCheck;
 
             //设置曲线渲染区域，默认渲染80个数据
-            int num = 80;
+            int renderCount = 80;
             // The view shows the last 80 x units. For example, 100 samples at interval 1 open on
             // 20..100, ending on the last sample. Shorter records open on 0..80.
-            if (_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck > num)
+            if (_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck > renderCount)
             {
-                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num, _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck, -1, 24, yAxisIndex: 0);
-                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num, _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck, -1, 20, yAxisIndex: 1);
+                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - renderCount, _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck, -1, 24, yAxisIndex: 0);
+                formsPlot1.Plot.SetAxisLimits(_plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - renderCount, _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck, -1, 20, yAxisIndex: 1);
                 // The opening range is stored so a double-click can return to it.
-                _xRenderStartIndex = _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - num;
+                _xRenderStartIndex = _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck - renderCount;
                 _xRenderEndIndex = _plotData.LeakRateDatas.Count * _plotData.IntervalLeakCheck;
             }
             else
             {
-                formsPlot1.Plot.SetAxisLimits(0, num, -1, 24, yAxisIndex: 0);
-                formsPlot1.Plot.SetAxisLimits(0, num, -1, 20, yAxisIndex: 1);
+                formsPlot1.Plot.SetAxisLimits(0, renderCount, -1, 24, yAxisIndex: 0);
+                formsPlot1.Plot.SetAxisLimits(0, renderCount, -1, 20, yAxisIndex: 1);
                 _xRenderStartIndex = 0;
-                _xRenderEndIndex = num;
+                _xRenderEndIndex = renderCount;
             }
 
             //绘制提示框范围
@@ -242,9 +243,9 @@ namespace CALDARO.FENMERO.Page.History
             {
                 HSpan hSpan = formsPlot1.Plot.AddHorizontalSpan(item.X1, item.X2);
                 hSpan.BorderLineStyle = ScottPlot.LineStyle.None;
-                // Spans with Tag 0 are drawn in a translucent red, and every other tag in a
-                // translucent grey.
-                hSpan.Color = (int)item.Tag == 0 ? System.Drawing.Color.FromArgb(127, 0xf0, 0x80, 0x80) : System.Drawing.Color.FromArgb(127, 0xc7, 0xc7, 0xbb);
+                // Spans tagged WarningColor are drawn in a translucent red, and every other tag in
+                // a translucent grey.
+                hSpan.Color = item.Tag == ColorTag.WarningColor ? System.Drawing.Color.FromArgb(127, 0xf0, 0x80, 0x80) : System.Drawing.Color.FromArgb(127, 0xc7, 0xc7, 0xbb);
                 // Spans are kept so warningAreaCBox can hide or show them later.
                 _spanList.Add(hSpan);
             }
@@ -303,38 +304,38 @@ namespace CALDARO.FENMERO.Page.History
         private double GetNearTickValue(double xCoordinate)
         {
             //转换单位
-            int num1 = (int)(Math.Round(xCoordinate, 1) * 10);
+            int extendedXCoordinate = (int)(Math.Round(xCoordinate, 1) * 10);
             // Coordinates are compared in tenths, so the interval is assumed to be a multiple of
-            // 0.1 and at least 0.1. A smaller interval truncates num2 to 0, and the modulo would
-            // divide by zero.
-            int num2 = (int)(_plotData.IntervalLeakCheck * 10);
+            // 0.1 and at least 0.1. A smaller interval truncates extendedInterval to 0, and the
+            // modulo would divide by zero.
+            int extendedInterval = (int)(_plotData.IntervalLeakCheck * 10);
 
             //正好是刻度就返回
-            if (num1 % num2 == 0)
+            if (extendedXCoordinate % extendedInterval == 0)
             {
-                return num1 / (double)10;
+                return extendedXCoordinate / 10.0;
             }
 
-            var numx = 0;
+            var index = 0;
             // The search steps outward one tenth at a time, checking below before above, so a tie
             // resolves to the lower sample. For example, x = 7.3 with interval 2 gives 73 in
             // tenths, and the nearest multiple of 20 is 80, so it returns 8.0.
-            for (int i = 1; i <= num2; i++)
+            for (int i = 1; i <= extendedInterval; i++)
             {
                 //获取判断正负
-                numx = (num1 - i);
-                if (numx % num2 == 0)
+                index = (extendedXCoordinate - i);
+                if (index % extendedInterval == 0)
                 {
-                    return numx / (double)10;
+                    return index / 10.0;
                 }
-                numx = (num1 + i);
-                if (numx % num2 == 0)
+                index = (extendedXCoordinate + i);
+                if (index % extendedInterval == 0)
                 {
-                    return numx / (double)10;
+                    return index / 10.0;
                 }
             }
 
-            return numx / (double)10;
+            return index / 10.0;
         }
 
         /// <summary>
@@ -479,9 +480,9 @@ namespace CALDARO.FENMERO.Page.History
                     try
                     {
                         //报表数据集合
-                        List<ReportModel.PlotDataReport> historyWarehouseReports = GetReport();
+                        List<ReportModel.PlotDataReport> plotDataReports = GetReport();
                         //写出excel文件
-                        ExcelUtil.ExportExcel(exportPath, historyWarehouseReports);
+                        ExcelUtil.ExportExcel(exportPath, plotDataReports);
 
                         //关闭等待窗口
                         Invoke(new EventHandler((o, ev) =>
@@ -491,15 +492,15 @@ namespace CALDARO.FENMERO.Page.History
                             KryptonMessageBox.Show(Properties.Resources.exportComplete, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }));
                     }
-                    catch (Exception ec)
+                    catch (Exception ex)
                     {
                         //关闭等待窗口
                         Invoke(new EventHandler((o, ev) =>
                         {
                             waiting.Close();
-                            KryptonMessageBox.Show(ec.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            KryptonMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }));
-                        throw ec;
+                        throw ex;
                     }
 
                 });
@@ -512,32 +513,32 @@ namespace CALDARO.FENMERO.Page.History
         /// <returns>报表数据模型</returns>
         private List<ReportModel.PlotDataReport> GetReport()
         {
-            List<ReportModel.PlotDataReport> historyWarehouseReports = new List<ReportModel.PlotDataReport>();
+            List<ReportModel.PlotDataReport> plotDataReports = new List<ReportModel.PlotDataReport>();
 
             // Decimal keeps the cumulative time free of binary drift. For example, adding 0.1 ten
             // times yields exactly 1.0.
-            decimal num = Convert.ToDecimal(_plotData.IntervalLeakCheck);
+            decimal interval = Convert.ToDecimal(_plotData.IntervalLeakCheck);
             decimal total = 0m;
             for (int i = 0; i < _plotData.LeakRateDatas.Count; i++)
             {
                 // The time is added before the row is built, so row i is stamped (i + 1) *
                 // interval, matching the plot's OffsetX.
-                total += num;
+                total += interval;
 
-                ReportModel.PlotDataReport plotData = new ReportModel.PlotDataReport();
+                ReportModel.PlotDataReport plotDataReport = new ReportModel.PlotDataReport();
                 //泄漏率
-                plotData.LeakRate = _plotData.LeakRateDatas[i].ToStringE2();
+                plotDataReport.LeakRate = _plotData.LeakRateDatas[i].ToStringE2();
 
                 //漏孔反真空度
-                plotData.VacuumDegree = _plotData.VacuumDegreeDatas[i].ToStringE2();
+                plotDataReport.VacuumDegree = _plotData.VacuumDegreeDatas[i].ToStringE2();
 
                 //时间
-                plotData.Time = total.ToString();
+                plotDataReport.Time = total.ToString();
 
-                historyWarehouseReports.Add(plotData);
+                plotDataReports.Add(plotDataReport);
             }
 
-            return historyWarehouseReports;
+            return plotDataReports;
         }
     }
 }
