@@ -119,15 +119,15 @@ namespace CALDARO.FENMERO.Page.LeakCheck
                 return 0;
             }
 
-            int accurate = 0;
+            int decades = 0;
             // Scales the value into the mantissa range [1, 10) and counts the decades below 1. A
-            // rate of 1 or more leaves accurate at 0, which places it above the top 1E-01 tick at
+            // rate of 1 or more leaves decades at 0, which places it above the top 1E-01 tick at
             // 24.
-            for (; tempLeakRate < 1; tempLeakRate *= new decimal(10)) accurate++;
+            for (; tempLeakRate < 1; tempLeakRate *= new decimal(10)) decades++;
             // Within a decade the offset is linear in the mantissa, not logarithmic. Example with
             // spacing 2: 5E-9 reaches mantissa 5 after 9 steps, so (13 - 9) * 2 + (5 - 1) / 10 * 2
             // = 8.8, just above the 1E-09 tick at 8.
-            return (double) ((13 - accurate) * _leakRateTickSpace +
+            return (double) ((13 - decades) * _leakRateTickSpace +
                              (tempLeakRate - 1) / new decimal(10) * _leakRateTickSpace);
         }
 
@@ -148,21 +148,21 @@ namespace CALDARO.FENMERO.Page.LeakCheck
                 return 0;
             }
 
-            int accurate = 0;
+            int decades = 0;
             // Values above 10 are divided down and counted as negative decades. Values below 1 are
             // multiplied up.
             if (tempVacuumDegree > 10)
             {
-                for (; tempVacuumDegree > 10; tempVacuumDegree /= new decimal(10)) accurate--;
+                for (; tempVacuumDegree > 10; tempVacuumDegree /= new decimal(10)) decades--;
             }
             else
             {
-                for (; tempVacuumDegree < 1; tempVacuumDegree *= new decimal(10)) accurate++;
+                for (; tempVacuumDegree < 1; tempVacuumDegree *= new decimal(10)) decades++;
             }
 
-            // Example with spacing 2: 500 becomes 5 after two divisions (accurate = -2), so (3 +
+            // Example with spacing 2: 500 becomes 5 after two divisions (decades = -2), so (3 +
             // 2) * 2 + (5 - 1) / 10 * 2 = 10.8, just above the 1E+02 tick at 10.
-            return (double) ((3 - accurate) * _vaccumDegreeTickSpace +
+            return (double) ((3 - decades) * _vaccumDegreeTickSpace +
                              (tempVacuumDegree - 1) / new decimal(10) * _vaccumDegreeTickSpace);
         }
 
@@ -1573,7 +1573,7 @@ namespace CALDARO.FENMERO.Page.LeakCheck
         private void timeDelayNUDown_ValueChanged(object sender, EventArgs e)
         {
             // Seconds to ms. The control maximum of 60 gives 60000.
-            _delayTime = Convert.ToInt32(timeDelayNUDown.Value * (decimal) 1000);
+            _delayTime = Convert.ToInt32(timeDelayNUDown.Value * 1000);
             // Zero keeps the old interval, since a timer interval must be positive. A zero delay
             // starts peak recording without this timer.
             if (_delayTime > 0)
