@@ -321,15 +321,15 @@ namespace CALDARO.FENMERO.Page.History
         {
             string exportPath = string.Empty;
 
-            SaveFileDialog myFolderBrowserDialog = new SaveFileDialog();     //设置对话框的起始文件夹
-            myFolderBrowserDialog.InitialDirectory = @"C:";
-            myFolderBrowserDialog.Title = Properties.Resources.exportTitle;                   // 设置对话框文字
-            myFolderBrowserDialog.Filter = "Excel|*.xlsx";
-            myFolderBrowserDialog.RestoreDirectory = true;    //恢复到上次的目录
+            SaveFileDialog saveFileDialog = new SaveFileDialog();     //设置对话框的起始文件夹
+            saveFileDialog.InitialDirectory = @"C:";
+            saveFileDialog.Title = Properties.Resources.exportTitle;                   // 设置对话框文字
+            saveFileDialog.Filter = "Excel|*.xlsx";
+            saveFileDialog.RestoreDirectory = true;    //恢复到上次的目录
 
-            if (myFolderBrowserDialog.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                exportPath = myFolderBrowserDialog.FileName;  //选择文件夹路径
+                exportPath = saveFileDialog.FileName;  //选择文件夹路径
 
 
                 Task.Run(() =>
