@@ -62,19 +62,19 @@ namespace CALDARO.FENMERO.Page.UserManagePage
                 {
                     using (CALDARODbContext context = new CALDARODbContext())
                     {
-                        var stocks = context.Users.AsQueryable();
+                        var query = context.Users.AsQueryable();
                         // A blank or whitespace filter adds no condition. A set filter is a substring
                         // match.
                         if (!string.IsNullOrWhiteSpace(_lastAccount))
                         {
-                            stocks = stocks.Where(x => x.Account.Contains(_lastAccount));
+                            query = query.Where(x => x.Account.Contains(_lastAccount));
                         }
                         if (!string.IsNullOrWhiteSpace(_lastUserName))
                         {
-                            stocks = stocks.Where(x => x.UserName.Contains(_lastUserName));
+                            query = query.Where(x => x.UserName.Contains(_lastUserName));
                         }
-                        int stocksCount = stocks.Count();
-                        if (stocksCount == 0)
+                        int totalCount = query.Count();
+                        if (totalCount == 0)
                         {
                             pageCount = 0;
                         }
@@ -84,11 +84,11 @@ namespace CALDARO.FENMERO.Page.UserManagePage
                             // example, 25 rows at 10 per page gives (24 / 10) + 1 = 3. Zero rows takes
                             // the other branch, since integer division would give (-1 / 10) + 1 = 1
                             // page.
-                            pageCount = ((stocksCount - 1) / _pageSize) + 1;
+                            pageCount = ((totalCount - 1) / _pageSize) + 1;
                         }
                         // A new search always shows page 1. Ordering by Id keeps it in line with the
                         // ordered Skip used for later pages.
-                        userList = stocks.OrderBy(x => x.Id).Take(_pageSize).ToList();
+                        userList = query.OrderBy(x => x.Id).Take(_pageSize).ToList();
                     }
                 }
                 catch (Exception ex)
@@ -198,26 +198,26 @@ namespace CALDARO.FENMERO.Page.UserManagePage
                 {
                     using (CALDARODbContext context = new CALDARODbContext())
                     {
-                        var stocks = context.Users.AsQueryable();
+                        var query = context.Users.AsQueryable();
                         if (!string.IsNullOrWhiteSpace(_lastAccount))
                         {
-                            stocks = stocks.Where(x => x.Account.Contains(_lastAccount));
+                            query = query.Where(x => x.Account.Contains(_lastAccount));
                         }
                         if (!string.IsNullOrWhiteSpace(_lastUserName))
                         {
-                            stocks = stocks.Where(x => x.UserName.Contains(_lastUserName));
+                            query = query.Where(x => x.UserName.Contains(_lastUserName));
                         }
-                        int stocksCount = stocks.Count();
+                        int totalCount = query.Count();
                         if (pageIndex > 1)//第一页不用跳过，提高查询速度
                         {
                             // LINQ to Entities accepts Skip only after OrderBy. For example, page 3 at
                             // 10 per page skips 20 rows.
-                            userList = stocks.OrderBy(x => x.Id).Skip((pageIndex - 1) * _pageSize)
+                            userList = query.OrderBy(x => x.Id).Skip((pageIndex - 1) * _pageSize)
                             .Take(_pageSize).ToList();
                         }
                         else
                         {
-                            userList = stocks.OrderBy(x => x.Id).Take(_pageSize).ToList();
+                            userList = query.OrderBy(x => x.Id).Take(_pageSize).ToList();
                         }
                     }
                 }
