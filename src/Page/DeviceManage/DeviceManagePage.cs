@@ -128,7 +128,7 @@ namespace CALDARO.FENMERO.Page.DeviceManage
         /// <param name="pageIndex"></param>
         private void SearchDevicePage(int pageIndex)
         {
-            Task task = Task.Run(() =>
+            Task.Run(() =>
             {
                 WaitingForm waitingForm = new WaitingForm();
                 // Queued before the Invoke below, so the modal waiting form is already open on the
@@ -212,7 +212,7 @@ namespace CALDARO.FENMERO.Page.DeviceManage
             // takes effect on the next search.
             _lastDeviceName = deviceNameTBox.Text.TrimEnd();
 
-            Task task = Task.Run(() =>
+            Task.Run(() =>
             {
                 WaitingForm waitingForm = new WaitingForm();
                 int pageCount = 0;
