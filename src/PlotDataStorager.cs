@@ -69,8 +69,7 @@ namespace CALDARO.FENMERO
                     throw new FileNotFoundException($"Plot data [{dataPath}] does not exist!");
                 }
 
-                PlotData plotData = null;
-                plotData = JsonConvert.DeserializeObject<PlotData>(File.ReadAllText(dataPath));
+                PlotData plotData = JsonConvert.DeserializeObject<PlotData>(File.ReadAllText(dataPath));
 
                 return plotData;
             }
@@ -91,8 +90,7 @@ namespace CALDARO.FENMERO
                     throw new FileNotFoundException($"Plot data [{dataPath}] does not exist!");
                 }
 
-                PlotData plotData = null;
-                plotData = JsonConvert.DeserializeObject<PlotData>(File.ReadAllText(dataPath));
+                PlotData plotData = JsonConvert.DeserializeObject<PlotData>(File.ReadAllText(dataPath));
 
                 using (var fileStream = File.Create(folderPath + "/" + plotDataEntry))
                 {
