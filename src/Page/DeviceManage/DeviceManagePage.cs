@@ -149,9 +149,6 @@ namespace CALDARO.FENMERO.Page.DeviceManage
                             query = query.Where(x => x.DeviceName.Contains(_lastDeviceName));
                         }
 
-                        //The total count of all data
-                        var totalCount = query.Count();
-
                         // Every page is sorted by Id, as the search's first page is; Skip also needs
                         // an ordered query in LINQ to Entities.
                         if (pageIndex > 1)

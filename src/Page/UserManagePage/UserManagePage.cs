@@ -207,7 +207,6 @@ namespace CALDARO.FENMERO.Page.UserManagePage
                         {
                             query = query.Where(x => x.UserName.Contains(_lastUserName));
                         }
-                        int totalCount = query.Count();
                         if (pageIndex > 1)//第一页不用跳过，提高查询速度
                         {
                             // LINQ to Entities accepts Skip only after OrderBy. For example, page 3 at
